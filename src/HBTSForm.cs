@@ -237,7 +237,7 @@ namespace PrecTempNS
             // Stops any running stream and throws away buffered bytes first, so the first frame
             // read after 0x05 starts on a frame boundary.
             USBWrite(new byte[] { 0x43 });  //(C) Stop continous transfer
-            USBModule.ReadExisting();
+            USBModule.DiscardInBuffer();
             Thread.Sleep(500);
             USBWrite(new byte[] { 0x05 });  //Main Calculation Cycle
             USBPollTimer.Start();
@@ -696,8 +696,8 @@ namespace PrecTempNS
         {
             if (USBModule.IsOpen)
             {
-               // The write is started without waiting; a failure is ignored.
-               try { IAsyncResult R = USBModule.BaseStream.BeginWrite(B, 0, B.Length, null, null); }
+               // A failure is ignored.
+               try { USBModule.Write(B, 0, B.Length); }
                catch{}
             }
         }
@@ -865,6 +865,40 @@ namespace PrecTempNS
             CalString = CalString + "\"";
             Clipboard.SetText(CalString);
             EventLog.AppendText("\r\n" + CalString);
+        }
+
+        private void SaveDataButton_Click(object sender, EventArgs e)
+        {
+            // Half-second frames between kept samples, one entry per "Data log rate" item.
+            int[] Frames = { 1, 2, 4, 10, 20, 30, 40, 60, 120, 240, 600, 1200, 1800, 2400, 3600 };
+            int Every = Frames[SaveDataRate.SelectedIndex];
+            System.Text.StringBuilder Data = new System.Text.StringBuilder("Time (min)");
+            System.Collections.Generic.List<int> Probes = new System.Collections.Generic.List<int>();
+            for (int i = 0; i < 8; i++)
+            {
+                string Name = (string)TempGrid[1, i].Value;
+                if ((Z.GraphPane.CurveList[i].Points.Count == 0) || (Name == "(not used)")) continue;
+                Probes.Add(i);
+                Data.Append("\t" + (String.IsNullOrEmpty(Name) ? "Ch" + (i + 1).ToString() : Name));
+            }
+            Data.Append("\r\n");
+            long Last = -1;
+            IPointList P = Z.GraphPane.CurveList[Probes.Count > 0 ? Probes[0] : 0].Points;
+            for (int j = 0; (Probes.Count > 0) && (j < P.Count); j++)
+            {
+                // X is in minutes, so X * 120 counts frames; the first frame logs two points at 0.
+                long Frame = (long)Math.Round(P[j].X * 120);
+                if ((Frame % Every != 0) || (Frame == Last)) continue;
+                Last = Frame;
+                Data.Append(P[j].X.ToString("0.0000"));
+                foreach (int i in Probes)
+                {
+                    IPointList Q = Z.GraphPane.CurveList[i].Points;
+                    Data.Append("\t" + (j < Q.Count ? Q[j].Y.ToString("0.000") : ""));
+                }
+                Data.Append("\r\n");
+            }
+            Clipboard.SetText(Data.ToString());
         }
 
         private void DataSaveRate_SelectedIndexChanged(object sender, EventArgs e)
