@@ -57,6 +57,11 @@ namespace HBTS2.Tests
         public readonly HBTSForm F;
         readonly Thread T;
 
+        // The names and graph boxes found at the first start; each window puts them back
+        // before it closes (and saves them), unless Keep is set.
+        static object[] Found;
+        public bool Keep;
+
         public App()
         {
             HBTSForm Created = null;
@@ -65,6 +70,7 @@ namespace HBTS2.Tests
             T.Start();
             Assert.True(WaitFor(() => Created != null && Created.IsHandleCreated, 30));
             F = Created;
+            if (Found == null) Found = Do(() => Enumerable.Range(0, 8).SelectMany(i => new[] { Grid[1, i].Value, Grid[7, i].Value }).ToArray());
         }
 
         public T Do<T>(Func<T> f) => (T)F.Invoke(f);
@@ -101,7 +107,11 @@ namespace HBTS2.Tests
 
         public void Dispose()
         {
-            if (T.IsAlive) Do(() => F.Close());
+            if (T.IsAlive) Do(() =>
+            {
+                for (int i = 0; i < 8 && !Keep; i++) { Grid[1, i].Value = Found[2 * i]; Grid[7, i].Value = Found[2 * i + 1]; }
+                F.Close();
+            });
             T.Join();
         }
     }
