@@ -554,9 +554,9 @@ namespace PrecTempNS
         private void UpdateChannel(double T, int Channel,double D5)
         {
             TempLog TL1 = TL[Channel];
-            // Applies the device's two-point calibration to probes only; the difference slot 8 is
-            // passed through.
-            if (Channel < 8) {T = T * TL1.M + TL1.B;}   
+            // Applies the device's two-point calibration to probes only; the difference slot 8 and
+            // the 999 marker of an unconnected probe are passed through.
+            if ((Channel < 8) && (T != 999)) {T = T * TL1.M + TL1.B;}   
             // The first sample after start or a data reset seeds Max and Min; the first point is
             // drawn only when the graph is at time zero.
             if (TL1.SampleCount == 0)
@@ -742,7 +742,7 @@ namespace PrecTempNS
             Z.GraphPane.XAxis.Scale.MinorStep = MinorStep;
             // Stepping down from 5 lands on 1 because the increment is 5; it is moved to 4 and the
             // increment becomes 1, and going back from 4 to 5 restores 5.
-            if (GraphScaleOld == 5) if (Max == 1) { GraphScaleTime.Value = 4; GraphScaleTime.Increment = 1; }
+            if (GraphScaleOld == 5) if (Max == 1) { GraphScaleTime.Value = 4; GraphScaleTime.Increment = 1; return; }
             if (GraphScaleOld == 4) if (Max == 5) { GraphScaleTime.Increment = 5; }
             GraphScaleOld = Max;
         }
