@@ -80,6 +80,7 @@ namespace HBTS2.Tests
         public T Get<T>(string name) => Do(() => (T)typeof(HBTSForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(F));
         public DataGridView Grid => Get<DataGridView>("TempGrid");
         public string Cell(int column, int row) => Do(() => Convert.ToString(Grid[column, row].Value));
+        public string Column(int column) => string.Join(" ", Enumerable.Range(0, 8).Select(i => Cell(column, i)));
         public string Log => Do(() => Get<TextBox>("EventLog").Text);
         public string Clip => Do(() => Clipboard.GetText());
         public void Click(string button) => Do(() => Get<Button>(button).PerformClick());

@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -7,6 +8,9 @@ namespace HBTS2.Tests
     public class ModuleTests
     {
         public static readonly double[] Readings = { 1.0, 1.05, 1.1, 1.15, 1.2, 0.95, 0.9, 0.85 };
+        public const string Raw = "1.000000\r\n1.050000\r\n1.100000\r\n1.150000\r\n1.200000\r\n0.950000\r\n0.900000\r\n0.850000\r\n";
+        // Slope 1 and offset 0 for every probe, written so that it is not the uncalibrated reply.
+        public static readonly string Calibrated = string.Concat(Enumerable.Repeat("1R0.0R", 8));
 
         [Fact]
         public void UncalibratedModuleIsNamedShowsTheBoxLogsRawReadingsAndIsStoppedOnClose()
@@ -19,7 +23,7 @@ namespace HBTS2.Tests
                     Assert.EndsWith("   Serial No. 2024-001 attached", A.Do(() => A.F.Text));
                     Assert.True(A.Do(() => A.Get<GroupBox>("CalibrationGB").Visible));
                     A.Frames(1);
-                    Assert.Equal("1.000000\r\n1.050000\r\n1.100000\r\n1.150000\r\n1.200000\r\n0.950000\r\n0.900000\r\n0.850000\r\n", A.Log);
+                    Assert.Equal(Raw, A.Log);
                     Assert.Equal("34.372", A.Cell(2, 0));
                     Assert.Equal("27.793", A.Cell(2, 2));
                 }
