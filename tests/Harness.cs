@@ -64,6 +64,8 @@ namespace HBTS2.Tests
 
         public App()
         {
+            // Outside the runner the port scan would reach the machine's own serial ports.
+            Assert.True(Environment.GetEnvironmentVariable("HBTS_RUNNER") == "1", "Run the tests through stubs/run.");
             HBTSForm Created = null;
             T = new Thread(() => { Created = new HBTSForm(); Application.Run(Created); });
             T.SetApartmentState(ApartmentState.STA);
