@@ -328,9 +328,10 @@ namespace PrecTempNS
                 if (CopyMePlease)
                 {
                     Clipboard.SetText(EventLog.Text);
+                    CopyMePlease = false;
                 }
                 int A,B;
-                if (ShowDeltaCB.Checked)
+                if (ShowDeltaCB.Checked && (ShowDeltaP.SelectedIndex >= 0) && (ShowDeltaN.SelectedIndex >= 0))
                 {
                     A  = ShowDeltaP.SelectedIndex;
                     B = ShowDeltaN.SelectedIndex;
@@ -359,9 +360,9 @@ namespace PrecTempNS
                     TempGrid[5, i].Value = TT.Ave.ToString("0.000");
                     IPointList P = Z.GraphPane.CurveList[i].Points;
                     int u = P.Count;
-                    // Rate spans 120 points (60 s at 0.5 s each), so it is in °C per minute. The
-                    // time guard of just over 60 s keeps P[u-121] inside the list.
-                    if (GraphTimeSec > 61)
+                    // Rate spans 120 points (60 s at 0.5 s each), so it is in °C per minute. It
+                    // waits just over 60 s, and for a probe connected later until it has 121 points.
+                    if ((GraphTimeSec > 61) && (u > 120))
                     {
                         TT.Rate = (P[u-1].Y - P[u-121].Y);
                         TempGrid[6, i].Value = TT.Rate.ToString("0.0000");
@@ -558,14 +559,14 @@ namespace PrecTempNS
             // the 999 marker of an unconnected probe are passed through.
             if ((Channel < 8) && (T != 999)) {T = T * TL1.M + TL1.B;}   
             // The first sample after start or a data reset seeds Max and Min; the first point is
-            // drawn only when the graph is at time zero.
+            // drawn only when the graph is at time zero, and never for the 999 marker.
             if (TL1.SampleCount == 0)
             {
                 TL1.Current = T;
                 TL1.Max = T;
                 TL1.Min = T;
                 TL1.SampleCount = 1;
-                if (GraphTime == 0) Z.GraphPane.CurveList[Channel].AddPoint(0, T);
+                if ((GraphTime == 0) && (T != 999)) Z.GraphPane.CurveList[Channel].AddPoint(0, T);
                 TL1.Raw = D5;
             }
             else  
@@ -705,6 +706,8 @@ namespace PrecTempNS
         //========================================================================
         private void SampleButtonClick(object sender, EventArgs e)
         {
+            // No readings exist until a module has been found.
+            if (TL[0] == null) return;
             if (!CalibrationGB.Visible)
             {
                 EventLog.Clear();
@@ -718,6 +721,7 @@ namespace PrecTempNS
 
         private void ResetStoredData_Click(object sender, EventArgs e)
         {
+            if (TL[0] == null) return;
             USBPollTimer.Enabled = false;
             // A zero count makes the next sample restart Current, Max and Min; the poll timer is
             // held off while the counts change.

@@ -32,6 +32,7 @@ namespace HBTS2.Tests
                 A.Attached();
                 Assert.Equal("(not used)", A.Cell(1, 1));
                 Assert.Equal("False", A.Cell(7, 1));
+                Assert.Equal(0, A.Do(() => A.Get<ZedGraphControl>("Z").GraphPane.CurveList[1].Points.Count));
                 Assert.Equal("69.744", A.Cell(2, 0));
             }
         }

@@ -12,7 +12,7 @@ namespace HBTS2.Tests
         static readonly double[] Changed = { 1.1, 1.05, 1.1, 1.15, 1.2, 0.95, 0.9, 0.85 };
 
         [Fact]
-        public void SampleCopiesTheCurrentValuesOrInCalibrationTheNextRawReadings()
+        public void SampleCopiesTheCurrentValuesOrInCalibrationTheNextRawReadingsOnce()
         {
             using (new Module(ModuleTests.Readings, cal: ModuleTests.Calibrated))
             using (App A = new App())
@@ -32,6 +32,9 @@ namespace HBTS2.Tests
                 A.Click("button1");
                 A.Frames(1);
                 Assert.Equal(ModuleTests.Raw, A.Clip);
+                A.Do(() => Clipboard.SetText("-"));
+                A.Frames(2);
+                Assert.Equal("-", A.Clip);
             }
         }
 
@@ -161,7 +164,9 @@ namespace HBTS2.Tests
         [Fact]
         public void SelectedChannelsAreListedAndRateWaitsForAMinute()
         {
-            using (Module M = new Module(ModuleTests.Readings, cal: ModuleTests.Calibrated, interval: 0.12))
+            double[] R = (double[])ModuleTests.Readings.Clone();
+            R[7] = 0.732823;
+            using (Module M = new Module(R, cal: ModuleTests.Calibrated, interval: 0.12))
             using (App A = new App())
             {
                 A.Attached();
@@ -174,6 +179,9 @@ namespace HBTS2.Tests
                 Assert.Equal("0.0000", A.Cell(6, 0));
                 M.Set(Changed);
                 Assert.True(App.WaitFor(() => A.Cell(6, 0) == "-6.5792", 10), A.Cell(6, 0));
+                // Probe 8 was absent until now: its row fills, its rate waits, and the frames go on.
+                A.Frames(2);
+                Assert.Equal("44.330 Wait", A.Cell(2, 7) + " " + A.Cell(6, 7));
             }
         }
     }
