@@ -309,11 +309,11 @@ namespace PrecTempNS
                     Int32 x = USBBuffer[i * 3] | USBBuffer[i * 3 + 1] << 8 | USBBuffer[i * 3 + 2] << 16;
                     if ((x & 0x800000) != 0) x |= unchecked((int)0xff000000);
                     double D5 = x/ 1000000.0;
-                    bool xxx = false;
-                    if (SerialNo == 2023001) { T = Convert2023001(D5, i); xxx = true; }
-                    if (SerialNo == 2024010) { T = Convert2024010(D5, i); xxx = true; }
-                    if (SerialNo == 2024011) { T = Convert2024011(D5, i); xxx = true; }
-                    if (!xxx) T = Convert24bit(D5);
+                    bool Converted = false;
+                    if (SerialNo == 2023001) { T = Convert2023001(D5, i); Converted = true; }
+                    if (SerialNo == 2024010) { T = Convert2024010(D5, i); Converted = true; }
+                    if (SerialNo == 2024011) { T = Convert2024011(D5, i); Converted = true; }
+                    if (!Converted) T = Convert24bit(D5);
                     // This byte pattern is shown as an unconnected channel; 999 is the marker the
                     // table loop tests for.
                     if (USBBuffer[i * 3] == 151)if (USBBuffer[i * 3 + 1] == 46)if (USBBuffer[i * 3 + 2] == 11) T = 999; //No channel connected
@@ -394,10 +394,10 @@ namespace PrecTempNS
                 {
                     // Channel names are "Ch1".."Ch8", so stripping "Ch" and taking one gives the
                     // row index.
-                    int Ch1 = Convert.ToInt32(DryChCB.Text.Replace("Ch", "")) - 1;
-                    int Ch2 = Convert.ToInt32(WetChCB.Text.Replace("Ch", "")) - 1;
-                    double D = Convert.ToDouble(TempGrid[2, Ch1].Value);
-                    double W = Convert.ToDouble(TempGrid[2, Ch2].Value);
+                    int DryCh = Convert.ToInt32(DryChCB.Text.Replace("Ch", "")) - 1;
+                    int WetCh = Convert.ToInt32(WetChCB.Text.Replace("Ch", "")) - 1;
+                    double D = Convert.ToDouble(TempGrid[2, DryCh].Value);
+                    double W = Convert.ToDouble(TempGrid[2, WetCh].Value);
                     // Saturation vapour pressure in hPa by the Magnus form, at the dry bulb; the
                     // next line does the same at the wet bulb.
                     double Esat = 6.112 * Math.Exp(17.67 * D / (243.5 + D));
