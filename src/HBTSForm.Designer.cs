@@ -42,7 +42,7 @@ namespace PrecTempNS
             this.Relay = new System.Windows.Forms.CheckBox();
             this.Heating = new System.Windows.Forms.CheckBox();
             this.RHIndicator = new System.Windows.Forms.TextBox();
-            this.SaveLocationsButton = new System.Windows.Forms.Button();
+            this.ClearLocationsButton = new System.Windows.Forms.Button();
             this.ShowHumid = new System.Windows.Forms.CheckBox();
             this.SaveDataButton = new System.Windows.Forms.Button();
             this.label3 = new System.Windows.Forms.Label();
@@ -471,15 +471,15 @@ namespace PrecTempNS
             this.RHIndicator.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.RHIndicator.Visible = false;
             // 
-            // SaveLocationsButton
+            // ClearLocationsButton
             // 
-            this.SaveLocationsButton.Location = new System.Drawing.Point(155, 679);
-            this.SaveLocationsButton.Name = "SaveLocationsButton";
-            this.SaveLocationsButton.Size = new System.Drawing.Size(106, 23);
-            this.SaveLocationsButton.TabIndex = 24;
-            this.SaveLocationsButton.Text = "Clear Locations";
-            this.SaveLocationsButton.UseVisualStyleBackColor = true;
-            this.SaveLocationsButton.Click += new System.EventHandler(this.SaveLocationsButton_Click);
+            this.ClearLocationsButton.Location = new System.Drawing.Point(155, 679);
+            this.ClearLocationsButton.Name = "ClearLocationsButton";
+            this.ClearLocationsButton.Size = new System.Drawing.Size(106, 23);
+            this.ClearLocationsButton.TabIndex = 24;
+            this.ClearLocationsButton.Text = "Clear Locations";
+            this.ClearLocationsButton.UseVisualStyleBackColor = true;
+            this.ClearLocationsButton.Click += new System.EventHandler(this.ClearLocationsButton_Click);
             // 
             // ShowHumid
             // 
@@ -718,7 +718,7 @@ namespace PrecTempNS
             this.SaveDataRate.Size = new System.Drawing.Size(121, 27);
             this.SaveDataRate.TabIndex = 45;
             this.SaveDataRate.TabStop = false;
-            this.SaveDataRate.SelectedIndexChanged += new System.EventHandler(this.DataSaveRate_SelectedIndexChanged);
+            this.SaveDataRate.SelectedIndexChanged += new System.EventHandler(this.SaveDataRate_SelectedIndexChanged);
             // 
             // SelectedTempsLabel
             // 
@@ -835,7 +835,7 @@ namespace PrecTempNS
             this.Controls.Add(this.label3);
             this.Controls.Add(this.SaveDataButton);
             this.Controls.Add(this.ShowHumid);
-            this.Controls.Add(this.SaveLocationsButton);
+            this.Controls.Add(this.ClearLocationsButton);
             this.Controls.Add(this.RHIndicator);
             this.Controls.Add(this.Heating);
             this.Controls.Add(this.Relay);
@@ -893,7 +893,7 @@ namespace PrecTempNS
         private System.Windows.Forms.CheckBox Relay;
         private System.Windows.Forms.CheckBox Heating;
         private System.Windows.Forms.TextBox RHIndicator;
-        private System.Windows.Forms.Button SaveLocationsButton;
+        private System.Windows.Forms.Button ClearLocationsButton;
         private System.Windows.Forms.CheckBox ShowHumid;
         private System.Windows.Forms.Button SaveDataButton;
         private System.Windows.Forms.Label label3;

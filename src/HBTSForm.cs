@@ -800,7 +800,7 @@ namespace PrecTempNS
             Clipboard.SetDataObject(Dataobj, true);
             TempGrid.ClearSelection();
         }
-        private void SaveLocationsButton_Click(object sender, EventArgs e)
+        private void ClearLocationsButton_Click(object sender, EventArgs e)
         {
                 for (int i = 0; i < 8; i++) TempGrid[1, i].Value = "";
         }
@@ -905,7 +905,7 @@ namespace PrecTempNS
             Clipboard.SetText(Data.ToString());
         }
 
-        private void DataSaveRate_SelectedIndexChanged(object sender, EventArgs e)
+        private void SaveDataRate_SelectedIndexChanged(object sender, EventArgs e)
         {
 
         }

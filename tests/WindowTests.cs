@@ -86,7 +86,7 @@ namespace HBTS2.Tests
                     Assert.Equal("Room0 Room1 Room2 Room3 Room4 Room5 Room6 Room7", A.Column(1));
                     Assert.Equal("True True False True True True True True", A.Column(7));
                     Assert.False(A.Do(() => A.Get<ZedGraphControl>("Z").GraphPane.CurveList[2].IsVisible));
-                    A.Click("SaveLocationsButton");
+                    A.Click("ClearLocationsButton");
                     Assert.Equal(new string(' ', 7), A.Column(1));
                 }
             }
