@@ -268,8 +268,6 @@ namespace PrecTempNS
                 double T = 0;
                 int Offset = 0; 
                 for (int i = 0; i < 24; i++) USBBuffer[i] = USBModule.ReadByte();
-                T = 0;
-                Offset = 0;
                 if (CalibrationGB.Visible) EventLog.Clear();
                 for (int i = 0; i < 8; i++)
                 {
@@ -341,10 +339,9 @@ namespace PrecTempNS
                 }
                 else UpdateChannel(0, 8,0);
                 string SelectedTemps = "";
-                for (int i = 0; i < 9; i++)
+                for (int i = 0; i < TL.Length; i++)
                 {
-                    TempLog TT;
-                    TT = TL[i];
+                    TempLog TT = TL[i];
                     // Only the exact 999 marker hides a channel; its row is blanked and its graph
                     // check cleared, and no point is added.
                     if (TT.Current == 999)
@@ -604,7 +601,7 @@ namespace PrecTempNS
                     USBModule.Open();                                          
                     USBWrite(new byte[] { 0xAA });                                            //Request Serial Number
                     long t = DateTime.Now.Ticks;
-                    while (DateTime.Now.Ticks < (t + (long)50000)) { };     //Wiat 5ms
+                    while (DateTime.Now.Ticks < (t + 50000)) { };     //Wiat 5ms
                     string SN = USBModule.ReadExisting();                      //Read values stored in USB Buffer (hopefully serial number!)
                     if (SN != null)
                     if (SN.Length > 4)
